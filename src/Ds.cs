@@ -156,6 +156,22 @@ namespace Setup
         }
     }
 
+    public enum DownloadStatus
+    {
+        None,
+        Downloaded,
+        Failed
+    }
+
+    public enum InstallationStatus
+    {
+        None,
+        Waiting,
+        DownloadFailed,
+        Installed,
+        Failed
+    }
+
     class Ds
     {
     }

@@ -259,7 +259,7 @@ namespace Setup.Algo
             {
                 return null;
             }
-            return proxydetails.Address.Host;
+            return proxydetails.Address.Authority;
         }
     }
 }
