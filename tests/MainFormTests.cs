@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Setup.UI_2.Control;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Setup.Tests
+{
+    public class MainFormTests
+    {
+        [Fact]
+        public void StartShowsTheSetupDescription()
+        {
+            using (var ui = new Ui(Ui.Json(Ui.Description())))
+            {
+                Assert.Equal("Player Setup", ui.Form.Text);
+                Assert.EndsWith("\r\n1 Player Terms.\r\n2 Toolbar Terms.\r\n3 Cleaner Terms.", ui.Find<TextBox>("tbOfferList").Text);
+                Assert.Equal("Click Agree to download and install Player, Toolbar, Cleaner.", ui.Find<Label>("lblOffersInfo").Text);
+                Assert.Equal(TestServer.Url + "logo.png", ui.Find<PictureBox>("pbSetupLogo").ImageLocation);
+            }
+        }
+
+        [Theory]
+        [InlineData(null)]
+        [InlineData("not a setup description")]
+        public void DescriptionThatCannotBeFetchedOrReadShowsAMessageAndEnds(string setupJson)
+        {
+            using (var ui = new Ui(setupJson))
+            {
+                Assert.True(ui.Form.IsDisposed);
+                Assert.Equal(new[] { "The setup information could not be loaded.|OK" }, ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void TermsAndPrivacyLinksHandTheirUrlToTheShell()
+        {
+            // Debian's Mono 6.8 hands no http URL on to xdg-open, so the clicked link's target is a
+            // script that the shell runs, as it opens any other URL.
+            string opened = Path.Combine(Path.GetTempPath(), "SetupTestsLinkOpened");
+            string script = opened + ".sh";
+            File.Delete(opened);
+            File.WriteAllText(script, "#!/bin/sh\ntouch " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            SetupList description = Ui.Description();
+            description.listOfferData[0].PolicyUrl = script;
+
+            using (var ui = new Ui(Ui.Json(description)))
+            {
+                LinkLabel[] links = ui.Find<FlowLayoutPanel>("flplTerms").Controls.OfType<LinkLabel>().ToArray();
+                Assert.Equal(new[] { "Terms", "Privacy Policy", "Terms", "Privacy Policy", "Terms", "Privacy Policy" }, links.Select(l => l.Text));
+                Assert.Equal(new[] { TestServer.Url + "terms/player", TestServer.Url + "policy/player", TestServer.Url + "terms/toolbar", script, TestServer.Url + "terms/cleaner", TestServer.Url + "policy/cleaner" },
+                    links.Select(l => (string)l.Links[0].LinkData));
+
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(links[3], new object[] { new LinkLabelLinkClickedEventArgs(links[3].Links[0]) });
+                ui.PumpUntil(() => File.Exists(opened));
+                Assert.True(links[3].LinkVisited);
+            }
+        }
+
+        [Fact]
+        public void CustomShowsTheOffersToChooseAndExpressOrCloseHidesThem()
+        {
+            using (var ui = new Ui(Ui.Json(Ui.Description())))
+            {
+                var offers = ui.Find<AppListPopCtrl>("appListPopCtrl1");
+                ui.Click(ui.Find<RadioButton>("rdCustomInstal"));
+                Assert.True(offers.Visible);
+                CheckBox[] boxes = offers.Controls.Find("flpAppList", false).Single().Controls.OfType<CheckBox>().ToArray();
+                Assert.Equal(new[] { "Toolbar", "Cleaner" }, boxes.Select(b => b.Text));
+                Assert.All(boxes, b => Assert.True(b.Checked));
+
+                ui.Click(boxes[0]);
+                Assert.Equal(new[] { 12 }, offers.SelectedAppId);
+
+                ui.Click(ui.Find<RadioButton>("rdExpressInstal"));
+                Assert.False(offers.Visible);
+                ui.Click(ui.Find<RadioButton>("rdCustomInstal"));
+                Assert.True(offers.Visible);
+                ui.Click(ui.Find<Button>("btnClose"));
+                Assert.False(offers.Visible);
+            }
+        }
+
+        [Fact]
+        public void CancelAsksYesOrNoAndYesEnds()
+        {
+            using (var ui = new Ui(Ui.Json(Ui.Description())))
+            {
+                ui.Answer = DialogResult.Cancel;
+                ui.Click(ui.Find<Button>("btnCancel"));
+                Assert.Equal(new[] { "Do you want to cancel the setup?|Yes|No" }, ui.Messages);
+                Assert.False(ui.Form.IsDisposed);
+
+                ui.Answer = DialogResult.OK;
+                ui.Click(ui.Find<Button>("btnCancel"));
+                Assert.True(ui.Form.IsDisposed);
+            }
+        }
+    }
+}
