@@ -1,4 +1,6 @@
+using System.Collections.Concurrent;
 using System.Net;
+using System.Threading;
 using Setup.Algo;
 using Xunit;
 
@@ -20,6 +22,34 @@ namespace Setup.Tests
             finally
             {
                 WebRequest.DefaultWebProxy = systemProxy;
+            }
+        }
+
+        [Fact]
+        public void StringsAreRaisedAndProductInfoIsSent()
+        {
+            using (var server = new TestServer())
+            {
+                server.Files["/description"] = System.Text.Encoding.UTF8.GetBytes("{\"a\":1}");
+                var downloader = new Downloader();
+                var strings = new BlockingCollection<string>();
+                downloader.StringDownloaded += (success, text) => strings.Add(success + " " + text);
+
+                downloader.DownloadString(TestServer.Url + "description");
+                Assert.True(strings.TryTake(out string downloaded, 10000));
+                Assert.Equal("True {\"a\":1}", downloaded);
+
+                downloader.DownloadString(TestServer.Url + "missing");
+                Assert.True(strings.TryTake(out string missing, 10000));
+                Assert.Equal("False ", missing);
+
+                downloader.DownloadThisString("{}");
+                Assert.True(strings.TryTake(out string given, 0));
+                Assert.Equal("True {}", given);
+
+                downloader.SendProductInfo(TestServer.Url + "info", "?product=1&installed=1");
+                SpinWait.SpinUntil(() => { lock (server.Requests) return server.Requests.Contains("/info?product=1&installed=1"); }, 10000);
+                lock (server.Requests) Assert.Contains("/info?product=1&installed=1", server.Requests);
             }
         }
     }

@@ -101,5 +101,71 @@ namespace Setup.Tests
                 Assert.True(ui.Form.IsDisposed);
             }
         }
+
+        [Fact]
+        public void AgreeWithExpressDownloadsEverySetupAndInstallsThemInTurn()
+        {
+            string[] installs = Agree(null, "Setup has finished.|Installed: Player, Toolbar, Cleaner|OK");
+            Assert.Equal(new[] { "player.exe ", "toolbar.exe /silent /norestart", "msiexec.exe /i " + Path.Combine(Path.GetTempPath(), "Setup", "cleaner.msi") + " /quiet" }, installs);
+        }
+
+        [Fact]
+        public void AgreeWithCustomDownloadsOnlyTheCheckedOffers()
+        {
+            string[] installs = Agree(ui =>
+            {
+                ui.Click(ui.Find<RadioButton>("rdCustomInstal"));
+                ui.Click(ui.Find<AppListPopCtrl>("appListPopCtrl1").Controls.Find("flpAppList", false).Single().Controls[0]);
+            }, "Setup has finished.|Installed: Player, Cleaner|OK");
+            Assert.Equal(new[] { "player.exe", "msiexec.exe" }, installs.Select(i => i.Split(' ')[0]));
+        }
+
+        [Fact]
+        public void SetupThatCannotBeDownloadedOrInstalledIsReportedAndTheOthersInstall()
+        {
+            string[] installs = Agree(ui =>
+            {
+                ui.Server.Files["/player.exe"] = new byte[] { 1, 2, 3 };
+                ui.Server.Files.Remove("/toolbar.exe");
+            }, "Setup has finished.|Installed: Cleaner\r\nNot installed: Player, Toolbar|OK");
+            Assert.Equal(new[] { "msiexec.exe" }, installs.Select(i => i.Split(' ')[0]));
+        }
+
+        /// <summary>
+        /// Serves the setups (the stand-in setup program for the .exe files), lets prepare change them
+        /// or choose the offers, clicks Agree, checks the end message and returns the command lines
+        /// that the setups got.
+        /// </summary>
+        static string[] Agree(Action<Ui> prepare, string endMessage)
+        {
+            string standIn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "msiexec.exe");
+            string installs = Path.Combine(Path.GetTempPath(), "SetupTestsInstalls.log");
+            File.Delete(installs);
+            Environment.SetEnvironmentVariable("STANDIN_LOG", installs);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string setup in new[] { "player.exe", "toolbar.exe", "cleaner.msi" })
+            {
+                File.Delete(Utils.GetSafeDownloadPath(setup));
+            }
+
+            using (var ui = new Ui(Ui.Json(Ui.Description())))
+            {
+                ui.Server.Files["/player.exe"] = File.ReadAllBytes(standIn);
+                ui.Server.Files["/toolbar.exe"] = File.ReadAllBytes(standIn);
+                ui.Server.Files["/cleaner.msi"] = new byte[] { 1, 2, 3 };
+                if (prepare != null)
+                {
+                    prepare(ui);
+                }
+                ProgressBar progress = ui.Find<ProgressBar>("progressBar1");
+                int lastProgress = 0;
+                ui.Click(ui.Find<Button>("btnAgree"));
+                ui.PumpUntil(() => { lastProgress = ui.Form.IsDisposed ? lastProgress : progress.Value; return ui.Form.IsDisposed; });
+
+                Assert.True(lastProgress > 0);
+                Assert.Equal(new[] { endMessage }, ui.Messages);
+            }
+            return File.Exists(installs) ? File.ReadAllLines(installs) : new string[0];
+        }
     }
 }
