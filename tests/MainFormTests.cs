@@ -142,6 +142,7 @@ namespace Setup.Tests
             string installs = Path.Combine(Path.GetTempPath(), "SetupTestsInstalls.log");
             File.Delete(installs);
             Environment.SetEnvironmentVariable("STANDIN_LOG", installs);
+            // Mono hands mono only the bare name msiexec.exe, so it is found in the working folder.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string setup in new[] { "player.exe", "toolbar.exe", "cleaner.msi" })
             {
