@@ -12,7 +12,12 @@ namespace Setup.Tests
             Logger.Instance.LogMessage("step one");
             Logger.Instance.LogException(new InvalidOperationException("broken step"));
 
-            string log = TestServer.ReadShared(Path.Combine(Path.GetTempPath(), "Setup", "setupLog.log"));
+            string log;
+            // The logger still holds the file open.
+            using (var reader = new StreamReader(new FileStream(Path.Combine(Path.GetTempPath(), "Setup", "setupLog.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                log = reader.ReadToEnd();
+            }
             Assert.Contains(" : step one", log);
             Assert.Contains(" : Exception : broken step", log);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 
 namespace Setup.Tests
@@ -53,15 +52,6 @@ namespace Setup.Tests
         public void Dispose()
         {
             listener.Close();
-        }
-
-        /// <summary>Reads a file that another writer still holds open.</summary>
-        public static string ReadShared(string path)
-        {
-            using (var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            {
-                return reader.ReadToEnd();
-            }
         }
     }
 }
