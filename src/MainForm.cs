@@ -136,15 +136,7 @@ namespace Setup
             if (setupInfo != null)
             {
                 Logger.Instance.LogMessage("Installing " + setupInfo.SetupName);
-                try
-                {
-                    installer.Install(setupInfo);
-                }
-                catch (Exception ex)
-                {
-                    Logger.Instance.LogException(ex);
-                    installer_OnInstallation(setupInfo.ProductIndex, -1);
-                }
+                installer.Install(setupInfo);
                 return;
             }
             List<string> installed = new List<string>();

@@ -129,6 +129,10 @@ namespace Setup.Tests
                 ui.Server.Files.Remove("/toolbar.exe");
             }, "Setup has finished.|Installed: Cleaner\r\nNot installed: Player, Toolbar|OK");
             Assert.Equal(new[] { "msiexec.exe" }, installs.Select(i => i.Split(' ')[0]));
+
+            // msiexec.exe that cannot be started (not found here; on Windows, elevation declined)
+            installs = Agree(ui => Environment.CurrentDirectory = Path.GetTempPath(), "Setup has finished.|Installed: Player, Toolbar\r\nNot installed: Cleaner|OK");
+            Assert.Equal(new[] { "player.exe", "toolbar.exe" }, installs.Select(i => i.Split(' ')[0]));
         }
 
         /// <summary>

@@ -52,9 +52,20 @@ namespace Setup.Algo
                     {
                         AppInstalled(setupInfo.ProductIndex, installProcess.ExitCode);
                     }
+                    installProcess.Dispose();
                 };
-
-            installProcess.Start();
+            try
+            {
+                installProcess.Start();
+            }
+            catch (Exception)
+            {
+                Busy = false;
+                if (AppInstalled != null)
+                {
+                    AppInstalled(setupInfo.ProductIndex, -1);
+                }
+            }
         }
 
      
@@ -81,6 +92,7 @@ namespace Setup.Algo
                     {
                         AppInstalled(setupInfo.ProductIndex, installProcess.ExitCode);
                     }
+                    installProcess.Dispose();
                 };
             try
             {
@@ -115,6 +127,7 @@ namespace Setup.Algo
                     {
                         AppInstalled(setupInfo.ProductIndex, installProcess.ExitCode);
                     }
+                    installProcess.Dispose();
                 };
             try
             {
