@@ -96,7 +96,7 @@ namespace Setup
         private void OkCancel_Paint(object sender, PaintEventArgs e)
         {
             System.Drawing.Color color = System.Drawing.Color.FromArgb(255, 0, 0, 0);
-            System.Drawing.Graphics g = this.CreateGraphics();
+            System.Drawing.Graphics g = e.Graphics;
             ControlPaint.DrawBorder(
             g, this.ClientRectangle,
             color, 1, ButtonBorderStyle.Solid,

@@ -111,6 +111,7 @@ namespace Setup.Algo
             }
             else
             {
+                wbClient.Dispose();
                 toBeDownload--;
                 listSetupInfo[setupInfo.ProductIndex].Downloaded = DownloadStatus.Failed;
                 if (fileDownloaded != null)
@@ -125,6 +126,7 @@ namespace Setup.Algo
 
         void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
             lock (instlCheckLock)
             {
                 toBeDownload--;
@@ -167,6 +169,7 @@ namespace Setup.Algo
                 WebClient wbClient = new WebClient();
                 wbClient.Proxy = GetProxy();
                 Uri temp = MakeUri(uri + productInfo);
+                wbClient.DownloadStringCompleted += (sender, args) => wbClient.Dispose();
                 wbClient.DownloadStringAsync(temp);
             }
             catch (Exception ex)
