@@ -67,8 +67,6 @@ namespace Setup
         {
             try
             {
-                System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(ex);
-                System.Diagnostics.StackFrame frame = trace.GetFrame(0);
                 if (_streamWriter != null)
                 {
                     _streamWriter.WriteLine(DateTime.Now.ToShortDateString() + ":" + DateTime.Now.ToLongTimeString() + " : Exception : " + ex.Message);

@@ -53,8 +53,6 @@ namespace Setup.Algo
 
         void wc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            int ProductIndex = Convert.ToInt32(e.UserState);
-
             if (listSetupInfo != null && listSetupInfo.Count > 0)
             {
                 int progress = e.ProgressPercentage / listSetupInfo.Count;
@@ -172,9 +170,8 @@ namespace Setup.Algo
                 wbClient.DownloadStringCompleted += (sender, args) => wbClient.Dispose();
                 wbClient.DownloadStringAsync(temp);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string e = ex.Message;
             }
         }
 

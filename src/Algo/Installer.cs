@@ -110,7 +110,6 @@ namespace Setup.Algo
 
         private void InstallSelfExtracter()
         {
-            string exePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System) + @"\msiexec.exe";
             Process installProcess = new Process();
             installProcess.StartInfo.FileName = setupInfo.SetupPath;
             installProcess.StartInfo.CreateNoWindow = true;

@@ -29,8 +29,6 @@ namespace Setup.UI_2.Control
         {
             ((LinkLabel)sender).LinkVisited = true;
 
-            var linkName = e.Link.ToString();
-
             try
             {
                 Process.Start(e.Link.LinkData as string);
