@@ -95,10 +95,9 @@ namespace Setup
         /// </summary>
         private void OkCancel_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Color color = System.Drawing.Color.FromArgb(255, 0, 0, 0);
-            System.Drawing.Graphics g = e.Graphics;
+            System.Drawing.Color color = System.Drawing.Color.Black;
             ControlPaint.DrawBorder(
-            g, this.ClientRectangle,
+            e.Graphics, this.ClientRectangle,
             color, 1, ButtonBorderStyle.Solid,
             color, 1, ButtonBorderStyle.Solid,
             color, 1, ButtonBorderStyle.Solid,
