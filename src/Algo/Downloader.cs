@@ -105,7 +105,7 @@ namespace Setup.Algo
             Uri uri = MakeUri(url);
             if (null != uri)
             {
-                wbClient.DownloadFileAsync(new Uri(url), path, setupInfo.ProductIndex.ToString());
+                wbClient.DownloadFileAsync(uri, path, setupInfo.ProductIndex.ToString());
             }
             else
             {
@@ -131,7 +131,7 @@ namespace Setup.Algo
                 int ProductIndex = Convert.ToInt32(e.UserState);
                 if (e.Error == null)
                 {
-                    if (e.Cancelled == true)
+                    if (e.Cancelled)
                     {
                         listSetupInfo[ProductIndex].Downloaded = DownloadStatus.Failed;
                     }
@@ -232,7 +232,7 @@ namespace Setup.Algo
                 wp.Credentials = CredentialCache.DefaultNetworkCredentials;
                 return wp;
             }
-            return null; ;
+            return null;
         }
 
         string GetIEProxy()
